@@ -42,6 +42,7 @@ public class kanan : MonoBehaviour {
 		pedang.renderer.material.color=new Color(1f,1f,1f,.6f);
 		tap.gameObject.renderer.enabled=true;
 		infotap=false;
+		animasiDidi=true;
 		animasiBerhentiSerang.transform.renderer.enabled=animasiSerang.transform.renderer.enabled=false;
 		
 		ketetapan.posdidi=Didi.transform.position;

@@ -52,6 +52,6 @@ public class pilihkarakterdodo : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-	
+		if(!stop){StartCoroutine(cocok());}
 	}
 }

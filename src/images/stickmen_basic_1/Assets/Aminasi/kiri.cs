@@ -37,6 +37,7 @@ public class kiri : MonoBehaviour {
 		ketetapan.acak=true;
 		
 		infotap = false;
+		animasiDodo=true;
 		hitung = new AudioClip[]{
 			(AudioClip)Resources.Load("Music/beep"),
 			(AudioClip)Resources.Load("Music/pedangku"),
