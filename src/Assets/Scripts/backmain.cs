@@ -19,6 +19,8 @@ public class backmain : MonoBehaviour {
 			if(soundmute.mati==0){
 				audio.Play();
 			}
+		}else if(soundmute.mati!=0){
+			audio.Pause();
 		}
 	}
 }

@@ -14,6 +14,8 @@ public class backsound : MonoBehaviour {
 			if(soundmute.mati==0){
 				audio.Play();
 			}
+		}else if(soundmute.mati!=0){
+			audio.Pause();
 		}
 	}
 }
