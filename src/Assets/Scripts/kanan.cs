@@ -49,12 +49,9 @@ public class kanan : MonoBehaviour {
 		StartCoroutine(Countdown());
 	}
 	IEnumerator Countdown(){
-		Vector3 posisiku=new Vector3(0,0,-9);
-		Vector3 skalanya=new Vector3(1,1,1);
 		
 		for(int i=15;i>=0;i--){
 			
-			skalanya=new Vector3(i,i,1);
 			yield return new WaitForSeconds(.0001f);
 			
 		}
@@ -68,7 +65,6 @@ public class kanan : MonoBehaviour {
 		
 		yield return new WaitForSeconds(.07f);
 		yield return new WaitForSeconds(.07f);
-		Vector3 skala1=new Vector3(3,3,1);
 		
 		yield return new WaitForSeconds(.07f);
 		audio.volume=1;

@@ -6,10 +6,8 @@ public class keluar1 : MonoBehaviour {
 	
 	Vector3 posisi;
 	Vector3 posisi1;
-	bool isMusik;
 	// Use this for initialization
 	void Start () {
-		isMusik=false;
 				Camera.main.projectionMatrix=Matrix4x4.Ortho(-8.5f,8.0f,-5.0f,5.0f,.3f,1000f);
 		posisi=bg1.transform.position;
 		posisi1=bg2.transform.position;

@@ -25,7 +25,6 @@ public class kiri : MonoBehaviour {
 	public Transform animasiBerhentiSerang;
 	Vector3 possentuh;
 	Vector3 posDidi;
-	static Vector3 touchDeltaPosition;
 	public string tampil;
 	bool animasiDodo;
 	bool animasiDodoturun;

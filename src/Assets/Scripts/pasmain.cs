@@ -12,12 +12,9 @@ public class pasmain : MonoBehaviour {
 	bool mulai;
 	bool mulaiRumah;
 	bool mulaigunung;
-	bool animasirumput1;
 	bool animasirumput2;
 	bool animasirumput3;
 	bool animasirumputkiri;
-	Vector3 posisiRumah;
-	Vector3 skala;
 	// Use this for initialization
 	void Start () {
 		animasirumputkiri=mulaiRumah=animasirumput2= animasirumput3=true;
@@ -37,7 +34,6 @@ public class pasmain : MonoBehaviour {
 	
 	IEnumerator animasirumputk(){
 		animasirumput2=false;
-		Vector3 skl = rumput3.transform.localScale;
 		Vector3 posisi = rumput3.transform.position;
 		for(int i=0; i<3; i++){
 			posisi.x-=0.1f;
@@ -72,7 +68,6 @@ public class pasmain : MonoBehaviour {
 	}
 	IEnumerator animasirumputl(){
 		animasirumput3=false;
-		Vector3 skl = rumput4.transform.localScale;
 		Vector3 posisi = rumput4.transform.position;
 		for(int i=0; i<3; i++){
 			posisi.x+=0.1f;
@@ -107,7 +102,6 @@ public class pasmain : MonoBehaviour {
 	}
 	IEnumerator animasiRumah(){
 		mulaiRumah=false;
-		Vector3 skl = rumah.transform.localScale;
 		Vector3 posisi = rumah.transform.position;
 		for(int i=0; i<3; i++){
 			posisi.x+=0.1f;
@@ -141,7 +135,6 @@ public class pasmain : MonoBehaviour {
 	}
 	IEnumerator cek(){
 		mulai=false;
-		Vector3 skl = rumput1.transform.localScale;
 		Vector3 posisi = rumput1.transform.position;
 		for(int i=0; i<4; i++){
 			posisi.x+=0.1f;
@@ -177,7 +170,6 @@ public class pasmain : MonoBehaviour {
 	
 	IEnumerator animasirumputbergerakkiri(){
 		animasirumputkiri=false;
-		Vector3 skl = rumput5.transform.localScale;
 		Vector3 posisi = rumput5.transform.position;
 		for(int i=0; i<4; i++){
 			posisi.x-=0.07f;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 public class pilihkarakterdidi : MonoBehaviour {
-	private int i;
 	private bool stop;
 	public Transform dodo;
 	private Vector3 posisi;

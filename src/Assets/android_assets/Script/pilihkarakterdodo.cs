@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 
 public class pilihkarakterdodo : MonoBehaviour {
-	private int i;
 	private bool stop;
 	public Transform didi;
 	private Vector3 posisi;
