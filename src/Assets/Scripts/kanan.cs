@@ -131,7 +131,7 @@ public class kanan : MonoBehaviour {
 		yield return new WaitForSeconds(c);
 		
 		if(ketetapan.tetap==0 && ketetapan.jalansekali!=1){
-			ketetapan.jalansekali=ketetapan.jalansekali=1;
+			ketetapan.jalansekali=1;
 			ketetapan.mouse=1;
 			StartCoroutine(Jalan());
 		}
@@ -305,7 +305,7 @@ public class kanan : MonoBehaviour {
 	IEnumerator putarpedangnya(){
 		putarpedang=false;
 		
-		Quaternion rotasi=Quaternion.Euler(1,1,-0);
+		Quaternion rotasi=Quaternion.Euler(1,1,0);
 		
 		Vector3 posisi=pedang.transform.position;
 		

@@ -306,7 +306,7 @@ public class kiri : MonoBehaviour {
 		yield return new WaitForSeconds(c);
 		if(ketetapan.tetap==0 && ketetapan.jalansekali!=1)
 		{
-			ketetapan.jalansekali=ketetapan.jalansekali=1;
+			ketetapan.jalansekali=1;
 			ketetapan.mouse=1;
 			StartCoroutine(Jalan());
 		}

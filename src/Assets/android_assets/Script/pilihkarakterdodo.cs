@@ -44,7 +44,7 @@ public class pilihkarakterdodo : MonoBehaviour {
 			yield return new WaitForSeconds(0.17f);
 		}
 		for(float i = 0 ; i < 1 ; i += 0.1f){
-			transform.renderer.material.color = new Color(1,1,1,i);;
+			transform.renderer.material.color = new Color(1,1,1,i);
 			yield return new WaitForSeconds(0.17f);
 		}
 		stop = false;
