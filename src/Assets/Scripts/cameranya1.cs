@@ -37,7 +37,7 @@ public class cameranya1 : MonoBehaviour {
 		wleft6.renderer.material.color=new Color(1,1,1,0.35f);
 		wleft7.renderer.material.color=new Color(1,1,1,0.1f);
 		wleft8.renderer.material.color=new Color(1,1,1,3);
-		StartCoroutine (kirimenang());
+		StartCoroutine (kananmenang());
 	}
 	IEnumerator kamera(){
 		Vector3 posisiCamera;
@@ -113,7 +113,7 @@ public class cameranya1 : MonoBehaviour {
 		wleft8.renderer.enabled=false;
 		animasi = true;
 	}
-	IEnumerator kirimenang(){
+	IEnumerator kananmenang(){
 		w1.renderer.enabled =true;
 		audio.clip=hitung[0];
 		if(soundmute.mati==0){

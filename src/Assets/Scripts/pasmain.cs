@@ -9,7 +9,7 @@ public class pasmain : MonoBehaviour {
 	public Transform rumput3;
 	public Transform rumput4;
 	public Transform rumput5;
-	bool mulai;
+	bool mulairumput1;
 	bool mulaiRumah;
 	bool mulaigunung;
 	bool animasirumput2;
@@ -20,7 +20,7 @@ public class pasmain : MonoBehaviour {
 		animasirumputkiri=mulaiRumah=animasirumput2= animasirumput3=true;
 		Camera.main.projectionMatrix = 
    Matrix4x4.Ortho(-9.09f, 9.50f, -5.25f, 6.00f, 0.3f,1000);
-		mulai=mulaigunung=true;
+		mulairumput1=mulaigunung=true;
 		
 	}
 	IEnumerator animasiGunung(){
@@ -133,8 +133,8 @@ public class pasmain : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		mulaiRumah=true;
 	}
-	IEnumerator cek(){
-		mulai=false;
+	IEnumerator animasirumput1(){
+		mulairumput1=false;
 		Vector3 posisi = rumput1.transform.position;
 		for(int i=0; i<4; i++){
 			posisi.x+=0.1f;
@@ -165,7 +165,7 @@ public class pasmain : MonoBehaviour {
 		}
 		rumput1.transform.position=posisi;
 		yield return new WaitForSeconds(0.5f);
-		mulai=true;
+		mulairumput1=true;
 	}
 	
 	IEnumerator animasirumputbergerakkiri(){
@@ -224,9 +224,9 @@ public class pasmain : MonoBehaviour {
 		{
 		StartCoroutine(animasirumputbergerakkiri());
 		}
-		if(mulai)
+		if(mulairumput1)
 		{
-		StartCoroutine(cek());
+		StartCoroutine(animasirumput1());
 		}
 		if(mulaiRumah)
 		{
